@@ -24,7 +24,6 @@ public class triggerEnd : MonoBehaviour
 			Fade.use.StartCoroutine(Fade.use.Alpha(credits1.material, 1, 0, 0));
 			Fade.use.StartCoroutine(Fade.use.Alpha(blackTexture, 0, 1, 0.5f));
 			StartCoroutine(FadeOutWalkSound(0.1f));
-			walkingSound.enabled = false;
 			StartCoroutine(FadeOutBreathSound());
 			// Timeline from entry: credits fade in at 9 s, fade out at 15 s, quit at 21 s.
 			yield return new UnityEngine.WaitForSeconds(9);
@@ -54,6 +53,7 @@ public class triggerEnd : MonoBehaviour
             }
 
             walkingSound.audio.Pause();
+            walkingSound.enabled = false;
         }
     }
 

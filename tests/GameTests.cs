@@ -18,6 +18,7 @@ public class GameTests
 		while (Application.isPlaying && ++frame <= 1100)
 		{
 			MonoBehaviour.Step(0.02f);
+			if (frame < 9) Assert.True(walking.enabled);
 			if (frame > 25) Assert.Equal(1, black.color.a);
 			if (frame >= 305) Assert.Equal(0, breath.volume);
 			if (frame <= 450 || frame >= 900) Assert.Equal(0, credits.color.a, 0.01f);
