@@ -19,7 +19,7 @@ public class triggerEnd : MonoBehaviour
 		{
 			UnityEngine.GUITexture blackTexture = GameObject.Find("BlackTexture").guiTexture;
 			UnityEngine.GUIText credits1 = GameObject.Find("Credits1").guiText;
-			walkingSound = (AudioSource) GameObject.Find("Spotlight").GetComponent<AudioSource>();
+			walkingSound = GameObject.Find("Spotlight").GetComponent<AudioSource>();
 
 			Fade.use.StartCoroutine(Fade.use.Alpha(credits1.material, 1, 0, 0));
 			Fade.use.StartCoroutine(Fade.use.Alpha(blackTexture, 0, 1, 0.5f));
@@ -40,7 +40,7 @@ public class triggerEnd : MonoBehaviour
     {
         if (!walkingSound)
             walkingSound =
-                (AudioSource) GameObject.Find("Spotlight").GetComponent<AudioSource>();
+                GameObject.Find("Spotlight").GetComponent<AudioSource>();
 
         if (walkingSound)
         {
